@@ -78,7 +78,7 @@ internal sealed class _SmallBasicProgram
 	
 	private static Primitive user1;
 	
-	internal static void _Main()
+	internal static void Main()
 	{
 		Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
 		// Set Application Title To 'SmallTerminal'
