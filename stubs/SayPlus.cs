@@ -1,7 +1,6 @@
 // Stand-in for the SayPlus extension for Small Basic: only what SmallTerminal calls.
 using System;
 using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Text;
 using Microsoft.SmallBasic.Library;

@@ -107,13 +107,14 @@ namespace Microsoft.SmallBasic.Library
 		public static Primitive WriteLine(Primitive path, Primitive n, Primitive text)
 		{
 			return Stand.Try(() => {
-				var lines = new List<string>(Lines(Stand.Path(path)));
+				string file = Stand.Path(path);
+				var lines = new List<string>(Lines(file));
 				int index = n.Integer - 1;
 				while (lines.Count <= index) {
 					lines.Add("");
 				}
 				lines[index] = text.ToString();
-				System.IO.File.WriteAllLines(Stand.Path(path), lines);
+				System.IO.File.WriteAllLines(file, lines);
 				return "SUCCESS";
 			});
 		}
