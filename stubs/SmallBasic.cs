@@ -44,7 +44,7 @@ namespace Microsoft.SmallBasic.Library
 
 		public static bool operator !=(Primitive a, Primitive b) => !(a == b);
 
-		public override bool Equals(object other) => other is Primitive && this == (Primitive)other;
+		public override bool Equals(object other) => other is Primitive primitive && this == primitive;
 
 		public override int GetHashCode() => ToString().GetHashCode();
 
@@ -62,17 +62,14 @@ namespace Microsoft.SmallBasic.Library
 		public static void Clear() => Console.Clear();
 
 		public static Primitive CursorLeft {
-			get { return Console.CursorLeft; }
 			set { Console.CursorLeft = value.Integer; }
 		}
 
 		public static Primitive ForegroundColor {
-			get { return Console.ForegroundColor.ToString(); }
 			set { Console.ForegroundColor = (ConsoleColor)Enum.Parse(typeof(ConsoleColor), value.ToString(), true); }
 		}
 
 		public static Primitive Title {
-			get { return Console.Title; }
 			set {
 				Console.Title = value.ToString();
 				// Mono's Console.Title does not reach a terminal on Linux: tell the terminal itself.
